@@ -1,5 +1,3 @@
-using DevExpress.Diagram.Core.Localization;
-using DevExpress.Diagram.Core.Serialization;
 using DevExpress.Internal;
 using System;
 using System.Linq;

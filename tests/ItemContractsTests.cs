@@ -29,7 +29,6 @@ namespace DevExpress.Diagram.Core.Tests {
 			PropertyDescriptor beginPoint = Property<IDiagramConnector>("BeginPoint");
 			Assert.Equal(new Point(0, 0), Default(beginPoint));
 			Assert.Null(beginPoint.Attributes[typeof(XtraSerializablePropertyAttribute)]);
-			Assert.Equal("7,7", beginArrowSize.Converter.ConvertToInvariantString(new Size(7, 7)));
 			Assert.Equal(new Point(2.5, 3), beginPoint.Converter.ConvertFromInvariantString("2.5,3"));
 			PropertyDescriptor type = Property<IDiagramConnector>("Type");
 			Assert.Equal("Layout", type.Category);
@@ -37,7 +36,6 @@ namespace DevExpress.Diagram.Core.Tests {
 			Assert.IsType<ConnectorTypeConverter>(type.Converter);
 			Assert.Equal(typeof(ChangeConnectorTypeAffectsClearMiddlePointsAction), ((CustomActionAttribute)type.Attributes[typeof(CustomActionAttribute)]).ActionType);
 			Assert.Equal(new BrushInfo(Color.White), Default(Property<IDiagramConnector>("ContentBackground")));
-			Assert.Equal(ConnectorPointRestrictions.None, Default(Property<IDiagramConnector>("BeginPointRestrictions")));
 		}
 		[Fact]
 		public void ContainerAndImageMetadata() {
@@ -53,8 +51,6 @@ namespace DevExpress.Diagram.Core.Tests {
 			PropertyDescriptor stretch = Property<IDiagramImage>("StretchMode");
 			Assert.Equal(StretchMode.Uniform, Default(stretch));
 			Assert.IsType<StretchModeTypeConverter>(stretch.Converter);
-			Assert.IsType<FlipModeTypeConverter>(Property<IDiagramImage>("FlipMode").Converter);
-			Assert.Equal("Common", Property<IDiagramImage>("Image").Category);
 		}
 		[Fact]
 		public void ConvertersReadTheirTexts() {

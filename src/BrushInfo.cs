@@ -1,8 +1,7 @@
-using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Globalization;
 using DevExpress.Diagram.Core.Themes;
+using DevExpress.Diagram.Core.TypeConverters;
 namespace DevExpress.Diagram.Core {
 	/// <summary>
 	/// A brush of one colour; equal colours make equal brushes.
@@ -24,14 +23,8 @@ namespace DevExpress.Diagram.Core {
 	/// <summary>
 	/// Reads a colour name or "#AARRGGBB".
 	/// </summary>
-	public class BrushInfoConverter : TypeConverter {
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
-			string text = value as string;
-			if(text == null)
-				return base.ConvertFrom(context, culture, value);
+	public class BrushInfoConverter : TextConverter {
+		protected override object FromText(string text) {
 			return new BrushInfo(text.StartsWith("#") ? XmlConversions.ColorFromString(text) : Color.FromName(text));
 		}
 	}

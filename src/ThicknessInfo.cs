@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
+using DevExpress.Diagram.Core.TypeConverters;
 namespace DevExpress.Diagram.Core {
 	/// <summary>
 	/// Equal sides make equal values.
@@ -23,14 +24,8 @@ namespace DevExpress.Diagram.Core {
 	/// <summary>
 	/// Reads "0" (all sides) or "left,top,right,bottom".
 	/// </summary>
-	public class ThicknessInfoConverter : TypeConverter {
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
-			string text = value as string;
-			if(text == null)
-				return base.ConvertFrom(context, culture, value);
+	public class ThicknessInfoConverter : TextConverter {
+		protected override object FromText(string text) {
 			double[] sides = text.Split(',').Select(x => double.Parse(x, CultureInfo.InvariantCulture)).ToArray();
 			if(sides.Length == 1)
 				return new ThicknessInfo(sides[0], sides[0], sides[0], sides[0]);

@@ -4,13 +4,9 @@ using System.Globalization;
 using DevExpress.Data.Filtering;
 using DevExpress.Diagram.Core.Themes;
 namespace DevExpress.Diagram.Core.TypeConverters {
-	public class CriteriaOperatorConverter : TypeConverter {
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
-			string text = value as string;
-			return text != null ? XmlConversions.CriteriaOperatorFromString(text) : base.ConvertFrom(context, culture, value);
+	public class CriteriaOperatorConverter : TextConverter {
+		protected override object FromText(string text) {
+			return XmlConversions.CriteriaOperatorFromString(text);
 		}
 		public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType) {
 			if(destinationType == typeof(string) && value is CriteriaOperator)

@@ -7,20 +7,14 @@ namespace DevExpress.Diagram.Core.TypeConverters {
 	/// <summary>
 	/// Converts a name into the defined value of that name and back; an unknown name is refused.
 	/// </summary>
-	public abstract class NamedValueConverter<T> : TypeConverter where T : class {
+	public abstract class NamedValueConverter<T> : TextConverter where T : class {
 		readonly IEnumerable<T> valuesCore;
 		readonly Func<T, string> getNameCore;
 		protected NamedValueConverter(IEnumerable<T> values, Func<T, string> getName) {
 			this.valuesCore = values;
 			this.getNameCore = getName;
 		}
-		public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) {
-			return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-		}
-		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) {
-			string name = value as string;
-			if(name == null)
-				return base.ConvertFrom(context, culture, value);
+		protected override object FromText(string name) {
 			T result = valuesCore.FirstOrDefault(x => getNameCore(x) == name);
 			if(result == null)
 				throw new NotSupportedException(string.Format("'{0}' is not a defined {1}.", name, typeof(T).Name));

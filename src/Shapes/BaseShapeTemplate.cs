@@ -123,11 +123,11 @@ namespace DevExpress.Diagram.Core.Shapes {
 			return CreateGeometry(paths.ToArray());
 		}
 		/// <summary>
-		/// The cast yields null when no path was built.
+		/// Null when no path was built.
 		/// </summary>
 		public ShapeGeometry GetShape(Size size, double[] parameters) {
 			ShapeLayoutCalculator context = CreateContext(size, parameters);
-			return (ShapeGeometry)CreateShape(Segments, context);
+			return CreateShape(Segments, context);
 		}
 		/// <summary>
 		/// Empty gives null, one element comes back unwrapped, and more are grouped.
@@ -156,7 +156,7 @@ namespace DevExpress.Diagram.Core.Shapes {
 			return new Rect(new Point(), size);
 		}
 		static Action<Segment> GetMatcher(Action<Line> line, Action<Arc> arc, Action<Start> start) {
-			return new Action<Segment>((elem) =>
+			return (elem) =>
 			{
 				if(elem is Line)
 					line((Line)elem);
@@ -164,7 +164,7 @@ namespace DevExpress.Diagram.Core.Shapes {
 					arc((Arc)elem);
 				if(elem is Start)
 					start((Start)elem);
-			});
+			};
 		}
 		static ArcSegment ArcToArcSegment(Arc arc, ShapeLayoutCalculator context) {
 			// An arc with no Size expression passes null to ArcSegment.Create.

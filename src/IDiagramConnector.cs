@@ -3,7 +3,6 @@ namespace DevExpress.Diagram.Core {
     using System.ComponentModel;
     using System.Drawing.Design;
     using System.Windows;
-    using DevExpress.Diagram.Core;
     using DevExpress.Diagram.Core.CustomActions;
     using DevExpress.Diagram.Core.Native;
     using DevExpress.Diagram.Core.TypeConverters;

@@ -1,7 +1,6 @@
 namespace DevExpress.Diagram.Core {
     using System.ComponentModel;
     using System.Windows;
-    using DevExpress.Diagram.Core;
     using DevExpress.Diagram.Core.CustomActions;
     using DevExpress.Diagram.Core.Native;
     using DevExpress.Diagram.Core.TypeConverters;

@@ -1,6 +1,5 @@
 namespace DevExpress.Diagram.Core {
     using System.ComponentModel;
-    using DevExpress.Diagram.Core;
     using DevExpress.Utils.Serializing;
 
     /// <summary>

@@ -1,4 +1,7 @@
+using System.ComponentModel;
 using System.Windows;
+using DevExpress.Diagram.Core.TypeConverters;
+using DevExpress.Utils.Serializing;
 
 namespace DevExpress.Diagram.Core {
 	public interface IDiagramImage : IDiagramItem {
@@ -9,14 +12,14 @@ namespace DevExpress.Diagram.Core {
 		/// serialization which value counts as unchanged, so they must match the implementation's
 		/// initial values.
 		/// </summary>
-		[DiagramCategory(DiagramCategory.Behavior), DevExpress.Utils.Serializing.XtraSerializableProperty, System.ComponentModel.DefaultValue(StretchMode.Uniform), System.ComponentModel.TypeConverter(typeof(TypeConverters.StretchModeTypeConverter))]
+		[DiagramCategory(DiagramCategory.Behavior), XtraSerializableProperty, DefaultValue(StretchMode.Uniform), TypeConverter(typeof(StretchModeTypeConverter))]
 		StretchMode StretchMode { get; set; }
-		[System.ComponentModel.DefaultValue(ImageFlipMode.None), System.ComponentModel.TypeConverter(typeof(TypeConverters.FlipModeTypeConverter)), DiagramCategory(DiagramCategory.Behavior), DevExpress.Utils.Serializing.XtraSerializableProperty]
+		[DefaultValue(ImageFlipMode.None), TypeConverter(typeof(FlipModeTypeConverter)), DiagramCategory(DiagramCategory.Behavior), XtraSerializableProperty]
 		ImageFlipMode FlipMode { get; set; }
 		Size SourceImageSize { get; }
 		ShapeGeometry PlaceholderGeometry { get; set; }
-		[System.ComponentModel.DefaultValue(true)]
-		[DiagramCategory(DiagramCategory.Behavior), DevExpress.Utils.Serializing.XtraSerializableProperty]
+		[DefaultValue(true)]
+		[DiagramCategory(DiagramCategory.Behavior), XtraSerializableProperty]
 		bool AllowPlaceholder { get; set; }
 		void InvalidateVisual();
 		void UpdateImage();

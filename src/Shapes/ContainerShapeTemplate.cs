@@ -19,7 +19,7 @@ namespace DevExpress.Diagram.Core.Shapes {
 		internal override ShapeDescriptionBase CreateDescription(Func<string, string> getShapeName) {
 			return ContainerShapeDescription.CreateTemplateShape(Id, getShapeName(Id), this);
 		}
-		internal override Rect GetDefaultEditorBounds(System.Windows.Size size, double[] parameters) {
+		internal override Rect GetDefaultEditorBounds(Size size, double[] parameters) {
 			return ContainerShapeDescription.GetDefaultEditorBounds(size.Width, size.Height, parameters);
 		}
 		[DefaultValue(""), EditorBrowsable(EditorBrowsableState.Never), DXHelpExclude(true), CLSCompliant(false), XmlAttribute(AttributeName = "ActualPadding")]
@@ -33,7 +33,7 @@ namespace DevExpress.Diagram.Core.Shapes {
 		/// absolute and size-relative forms. It must evaluate to a ThicknessInfo, or the cast
 		/// throws.
 		/// </summary>
-		public ThicknessInfo GetActualPadding(System.Windows.Size size, double headerHeight, ThicknessInfo headerPadding, ThicknessInfo padding) {
+		public ThicknessInfo GetActualPadding(Size size, double headerHeight, ThicknessInfo headerPadding, ThicknessInfo padding) {
 			if(ReferenceEquals(ActualPadding, null))
 				return ContainerShapeDescription.GetDefaultActualPadding(size.Width, size.Height, headerHeight, headerPadding, padding);
 			ShapeContext context = CreateShapeContext(size, ContainerShapeDescription.GetContainerParameters(headerHeight, headerPadding, padding).ToArray());
